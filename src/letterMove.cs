@@ -1,0 +1,287 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using System.Collections;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+[RequireComponent(typeof(AudioSource))]
+public class letterMove : MonoBehaviour
+{
+	public AudioClip blip;
+
+	public AudioClip ting;
+
+	public AudioClip blip2;
+
+	public AudioClip blip3;
+
+	public AudioClip blip4;
+
+	public AudioClip blip5;
+
+	public AudioClip blip6;
+
+	public int yOffset = 1;
+
+	public bool isOnRack;
+
+	public bool hasParent = true;
+
+	public bool hasCollider = true;
+
+	public string alphabet = "abcdefghijklmnopqrstuvwxyz";
+
+	public string holdWord = string.Empty;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+        const bool isTrue = true;
+        // Any letter already parented to the rack is only re-enabled if the overlay branch below
+        // sets hasCollider back, and that branch requires a non-rack parent, so rack letters stay
+        // unclickable.
+        if (transform.parent.name == "letterrack")
+        {
+            hasCollider = false;
+        }
+        if (!exitscript.overlayOn && transform.parent.name != "letterrack")
+        {
+            hasCollider = true;
+            if (!isOnRack)
+            {
+                // A falling letter trails its parent by yOffset units on y until it is tapped.
+                transform.position = new Vector3(transform.parent.transform.position.x, transform.parent.transform.position.y - yOffset, transform.parent.transform.position.z);
+            }
+        }
+        else
+        if (exitscript.overlayOn == isTrue)
+        {
+            hasCollider = false;
+        }
+        // hasCollider is only a flag; this step copies it to the collider so taps are blocked
+        // while the overlay is on.
+        if (hasCollider == isTrue)
+        {
+            transform.collider.enabled = true;
+        }
+        else
+        if (!hasCollider)
+        {
+            transform.collider.enabled = false;
+        }
+	}
+
+	public virtual void OnMouseDown()
+	{
+        const bool isTrue = true;
+        isOnRack = true;
+        AudioSource.PlayClipAtPoint(blip, transform.position, (float)2);
+        GameObject gameObject = GameObject.Find("letterrack");
+        string text = string.Empty;
+        // Any object whose name contains "wild" enters the word as "_". Other letters use the
+        // first character of their object name.
+        if (transform.name.Contains("wild"))
+        {
+            text = "_";
+        }
+        else
+        {
+            text = text + transform.name;
+        }
+        spawner.curWord = RuntimeServices.op_Addition(spawner.curWord, text[0]);
+        // The rack holds at most six letters. The seventh tap wipes the rack and starts a new word
+        // with this letter. This letter is not yet a rack child, so it survives the wipe.
+        if (spawner.curWord.Length > 6)
+        {
+            IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(gameObject.transform);
+            while (enumerator.MoveNext())
+            {
+                object obj = enumerator.Current;
+                if (!(obj is Transform))
+                {
+                    obj = RuntimeServices.Coerce(obj, typeof(Transform));
+                }
+                Transform child = (Transform)obj;
+                UnityEngine.Object.Destroy(child.gameObject);
+                UnityRuntimeServices.Update(enumerator, child);
+            }
+            spawner.curWord = string.Empty;
+            spawner.curWord = RuntimeServices.op_Addition(spawner.curWord, text[0]);
+            spawner.curRackpos = -3f;
+            guiscript.TMPscore = 0;
+        }
+        if (hasParent == isTrue)
+        {
+            transform.parent.DetachChildren();
+            hasParent = false;
+        }
+        // Each letter lands 0.6 right of the current rack position, which then moves one unit.
+        // After a reset to -3.1 the letters go to x = -2.5, -1.5, -0.5, and so on.
+        iTween.MoveTo(this.gameObject, new Vector3(spawner.curRackpos + 0.6f, (float)3.8, (float)0), (float)1);
+        spawner.curRackpos++;
+        iTween.FadeTo(this.gameObject, (float)1, 0.5f);
+        transform.parent = gameObject.transform;
+        // Only the last two letters are checked as a pair, while the rude-word check covers the
+        // whole word. Either one wipes the rack.
+        spawner.prevLetter = RuntimeServices.op_Addition(string.Empty, spawner.curLetter);
+        spawner.curLetter = RuntimeServices.op_Addition(string.Empty, text[0]);
+        string text2 = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, spawner.prevLetter), spawner.curLetter);
+        if (wordCheck.isnonWord(text2) || wordCheck.isCussWord(spawner.curWord))
+        {
+            clearRack();
+        }
+        else if (spawner.curWord.Length > 0)
+        {
+            // Score by word length: 1, 2, 10, 20, 50 or 100 for 1 to 6 letters. TMPscore is only
+            // held back until a real word is found.
+            if (spawner.curWord.Length == 1)
+            {
+                guiscript.TMPscore = 1;
+            }
+            else if (spawner.curWord.Length == 2)
+            {
+                guiscript.TMPscore = 2;
+            }
+            else if (spawner.curWord.Length == 3)
+            {
+                guiscript.TMPscore = 10;
+            }
+            else if (spawner.curWord.Length == 4)
+            {
+                guiscript.TMPscore = 20;
+            }
+            else if (spawner.curWord.Length == 5)
+            {
+                guiscript.TMPscore = 50;
+            }
+            else if (spawner.curWord.Length == 6)
+            {
+                guiscript.TMPscore = 100;
+            }
+            if (spawner.curWord.Contains("_"))
+            {
+                spawner.allowedWild = false;
+                iterateWild(spawner.curWord);
+            }
+            else if (wordCheck.isWord(spawner.curWord))
+            {
+                guiscript.score += guiscript.TMPscore;
+                racksounds(spawner.curWord.Length);
+                spawner.makeFlash = isTrue;
+                spawner.wordMade = spawner.curWord;
+                StartCoroutine_Auto(spawner.showWordMade());
+                guiscript.TMPscore = 0;
+            }
+        }
+	}
+
+	/// <summary>
+	/// Every "_" is replaced by the same letter, tried a to z. The first real word wins, earns the
+	/// held TMPscore and stops the search.
+	/// </summary>
+	public virtual void iterateWild(string word)
+	{
+        holdWord = word;
+        for (int i = 0; i < 26; i++)
+        {
+            string text = holdWord;
+            string text2 = text.Replace("_", RuntimeServices.op_Addition(string.Empty, alphabet[i]));
+            if (wordCheck.isWord(text2))
+            {
+                guiscript.score += guiscript.TMPscore;
+                racksounds(text2.Length);
+                spawner.makeFlash = true;
+                spawner.wordMade = text2;
+                StartCoroutine_Auto(spawner.showWordMade());
+                guiscript.TMPscore = 0;
+                break;
+            }
+        }
+	}
+
+	/// <summary>
+	/// Lengths 1 to 6 each have their own clip, and any other length plays nothing.
+	/// </summary>
+	public virtual void racksounds(int num)
+	{
+        int num2 = num;
+        if (num2 == 1)
+        {
+            AudioSource.PlayClipAtPoint(blip, transform.position, (float)2);
+        }
+        else
+        if (num2 == 2)
+        {
+            AudioSource.PlayClipAtPoint(blip2, transform.position, (float)2);
+        }
+        else
+        if (num2 == 3)
+        {
+            AudioSource.PlayClipAtPoint(blip3, transform.position, (float)2);
+        }
+        else
+        if (num2 == 4)
+        {
+            AudioSource.PlayClipAtPoint(blip4, transform.position, (float)2);
+        }
+        else
+        if (num2 == 5)
+        {
+            AudioSource.PlayClipAtPoint(blip5, transform.position, (float)2);
+        }
+        else
+        if (num2 == 6)
+        {
+            AudioSource.PlayClipAtPoint(blip6, transform.position, (float)2);
+        }
+	}
+
+	/// <summary>
+	/// Destroy runs at end of frame, so all children can be enumerated safely. The tapped letter is
+	/// already a rack child and goes too.
+	/// </summary>
+	public virtual void clearRack()
+	{
+        IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform.parent);
+        while (enumerator.MoveNext())
+        {
+            object obj = enumerator.Current;
+            if (!(obj is Transform))
+            {
+                obj = RuntimeServices.Coerce(obj, typeof(Transform));
+            }
+            Transform child = (Transform)obj;
+            UnityEngine.Object.Destroy(child.gameObject);
+            UnityRuntimeServices.Update(enumerator, child);
+        }
+        spawner.curWord = string.Empty;
+        // The rack restarts at -3.1, so the next letter lands at x = -2.5.
+        spawner.curRackpos = -3.1f;
+        guiscript.TMPscore = 0;
+	}
+
+	public virtual void wordPop(string score, Color color)
+	{
+        // GUIText places itself in viewport space, so this is horizontally centred, three quarters
+        // up the screen.
+        GameObject gameObject = UnityEngine.Object.Instantiate(new GameObject(), new Vector3((float)0.5, (float)0.75, (float)0.5), Quaternion.identity) as GameObject;
+        gameObject.AddComponent(typeof(GUIText));
+        gameObject.AddComponent(typeof(Rigidbody));
+        gameObject.rigidbody.isKinematic = false;
+        gameObject.rigidbody.useGravity = false;
+        gameObject.AddComponent("heartfrown");
+        gameObject.guiText.text = score;
+        gameObject.guiText.color = color;
+        gameObject.guiText.fontSize = 75;
+        gameObject.guiText.font = (Font)Resources.Load("andyb", typeof(Font));
+        // With gravity off, the text drifts up at 0.25 per second while fading out over one
+        // second.
+        gameObject.rigidbody.velocity = gameObject.transform.TransformDirection(Vector3.up * (float)0.25);
+        iTween.FadeTo(gameObject.gameObject, (float)0, (float)1);
+	}
+}

@@ -1,0 +1,76 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class newertimer : MonoBehaviour
+{
+	/// <summary>
+	/// This is static, so it keeps counting across scene loads. playBtn resets it to 120 seconds.
+	/// </summary>
+	[NonSerialized]
+    public static float mytimer = (float)120;
+
+	public int tmpint;
+
+	public AudioClip tick;
+
+	public AudioClip tock;
+
+	public bool playtick = true;
+
+	public bool playtock;
+
+	private Text mytext;
+
+	public virtual void Awake()
+	{
+        mytext = (Text)GetComponent("Text");
+	}
+
+	public virtual string rectime(int secs)
+	{
+        // Hours are computed but not shown. For example, 75 gives "1:15" and 5 gives "0:05".
+        float num = Mathf.Floor((float)(secs / 3600));
+        float num2 = Mathf.Floor((float)((secs - num * 3600) / 60));
+        float num3 = (float)secs - num * 3600 - num2 * 60;
+        string str = RuntimeServices.op_Addition(string.Empty, num3);
+        if (num3 < 10)
+        {
+            str = RuntimeServices.op_Addition("0", str);
+        }
+        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(num2, ":"), str);
+	}
+
+	public virtual void Update()
+	{
+        const bool isTrue = true;
+        mytimer -= Time.deltaTime;
+        tmpint = (int)Mathf.Floor(mytimer);
+        if (tmpint <= 0)
+        {
+            tmpint = 0;
+            Application.LoadLevel("SB_score");
+        }
+        // In the last ten seconds, even seconds tick and odd seconds tock. The two flags make each
+        // sound play once per second.
+        if (tmpint < 11 && tmpint % 2 == 0 && playtick == isTrue)
+        {
+            Debug.LogWarning("tick");
+            playtick = false;
+            playtock = true;
+            AudioSource.PlayClipAtPoint(tick, transform.position, (float)2);
+        }
+        else
+        if (tmpint < 11 && tmpint % 2 == 1 && playtock == isTrue)
+        {
+            Debug.LogWarning("tock");
+            playtick = true;
+            playtock = false;
+            AudioSource.PlayClipAtPoint(tock, transform.position, (float)2);
+        }
+        mytext.text = RuntimeServices.op_Addition(string.Empty, rectime(tmpint));
+	}
+}

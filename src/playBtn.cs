@@ -29,6 +29,7 @@ public class playBtn : MonoBehaviour
         spawner.curRackpos = -3.1f;
         guiscript.score = 0;
         spawner.wordMade = string.Empty;
+        spawner.allowedWild = true;
         AudioSource.PlayClipAtPoint(ting, transform.position, (float)2);
         Application.LoadLevel("SB_game");
 	}

@@ -36,7 +36,7 @@ public static class play
 	/// <summary>Taps the object, then runs the frame, so that what the tap asked for happens.</summary>
 	public static bool tap(string name)
 	{
-		GameObject target = Engine.scene.FirstOrDefault(g => g.name.Replace("(Clone)", string.Empty) == name && g.GetComponent<Collider>()?.enabled == true);
+		GameObject target = Engine.scene.FirstOrDefault(g => letter(g) == name && g.GetComponent<Collider>()?.enabled == true);
 		if (target == null) return false;
 		Engine.Send(target, "OnMouseDown");
 		Engine.Step();

@@ -11,7 +11,7 @@ public class heartfrown : MonoBehaviour
 	}
 
 	/// <summary>
-	/// letterMove.wordPop fades the popup out over one second; then it goes.
+	/// letterMove.wordPop and spawner.finalCountdown fade the popup out over one second; then it goes.
 	/// </summary>
 	public virtual IEnumerator removeAfterFade()
 	{

@@ -112,7 +112,7 @@ public class letterMove : MonoBehaviour
             }
             spawner.curWord = string.Empty;
             spawner.curWord = RuntimeServices.op_Addition(spawner.curWord, text[0]);
-            spawner.curRackpos = -3f;
+            spawner.curRackpos = -3.1f;
             guiscript.TMPscore = 0;
         }
         if (hasParent == isTrue)
@@ -269,7 +269,9 @@ public class letterMove : MonoBehaviour
 	{
         // GUIText places itself in viewport space, so this is horizontally centred, three quarters
         // up the screen.
-        GameObject gameObject = UnityEngine.Object.Instantiate(new GameObject(), new Vector3((float)0.5, (float)0.75, (float)0.5), Quaternion.identity) as GameObject;
+        GameObject template = new GameObject();
+        GameObject gameObject = UnityEngine.Object.Instantiate(template, new Vector3((float)0.5, (float)0.75, (float)0.5), Quaternion.identity) as GameObject;
+        UnityEngine.Object.Destroy(template);
         gameObject.AddComponent(typeof(GUIText));
         gameObject.AddComponent(typeof(Rigidbody));
         gameObject.rigidbody.isKinematic = false;

@@ -201,11 +201,11 @@ public class spawner : MonoBehaviour {
 
 	public virtual void getWords()
 	{
-		// Random.Range with ints excludes the upper bound, so passing length - 1 means the last
-		// word of each array is never picked. An empty array throws here.
-		this.threeLetter = (string)this.threeLetterArray[UnityEngine.Random.Range(0, this.threeLetterArray.length - 1)];
-		this.fourLetter  = (string)this.fourLetterArray[UnityEngine.Random.Range(0, this.fourLetterArray.length - 1)];
-		this.fiveLetter  = (string)this.fiveLetterArray[UnityEngine.Random.Range(0, this.fiveLetterArray.length - 1)];
+		// Random.Range with ints excludes the upper bound, so passing length lets any word of each
+		// array be picked. An empty array throws here.
+		this.threeLetter = (string)this.threeLetterArray[UnityEngine.Random.Range(0, this.threeLetterArray.length)];
+		this.fourLetter  = (string)this.fourLetterArray[UnityEngine.Random.Range(0, this.fourLetterArray.length)];
+		this.fiveLetter  = (string)this.fiveLetterArray[UnityEngine.Random.Range(0, this.fiveLetterArray.length)];
 
 		for (var index = 0; index < this.threeLetter.Length; index++)
 			this.letterCache.push(this.threeLetter[index]);
@@ -224,10 +224,9 @@ public class spawner : MonoBehaviour {
 	public static void RandomizeArray(Array arr)
 	{
 		for (var index = arr.length - 1; index > 0; index--) {
-			// Range(0, index) excludes index itself, so an element never stays in place on its own
-			// step; this differs from a standard Fisher-Yates, which would allow swapIndex ==
-			// index.
-			var swapIndex = UnityEngine.Random.Range(0, index);
+			// Range(0, index + 1) takes in index itself, so an element may stay in place, as in a
+			// standard Fisher-Yates.
+			var swapIndex = UnityEngine.Random.Range(0, index + 1);
 			var temp = arr[index];
 			arr[index] = arr[swapIndex];
 			arr[swapIndex] = temp;
@@ -412,9 +411,11 @@ public class spawner : MonoBehaviour {
 
 	public virtual void finalCountdown(object num)
 	{
-		// A red number fades out over one second via iTween; gravity is off so it stays where it
-		// appears.
-		GameObject countdown = (GameObject)Instantiate(new GameObject(), new Vector3(0.4f, 0.6f, 0.5f), Quaternion.identity) as GameObject;
+		// A red number fades out over one second via iTween, then heartfrown removes it; gravity
+		// is off so it stays where it appears.
+		GameObject template = new GameObject();
+		GameObject countdown = (GameObject)Instantiate(template, new Vector3(0.4f, 0.6f, 0.5f), Quaternion.identity) as GameObject;
+		Destroy(template);
 		countdown.AddComponent(typeof(GUIText));
 		countdown.AddComponent(typeof(Rigidbody));
 		countdown.rigidbody.isKinematic = false;
@@ -424,6 +425,7 @@ public class spawner : MonoBehaviour {
 		countdown.guiText.color = Color.red;
 		countdown.guiText.fontSize = 125;
 		countdown.guiText.font = (Font)Resources.Load("andyb", typeof(Font));
+		countdown.AddComponent("heartfrown");
 		iTween.FadeTo(countdown.gameObject, 0, 1);
 		this.fcOnce = false;
 	}

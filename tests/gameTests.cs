@@ -143,12 +143,14 @@ public class gameTests
 		Engine.Run(64);
 		Assert.Equal("0:11", clock.text);
 		Assert.DoesNotContain("tick", Engine.sounds);
-		Engine.Run(6);
-		Assert.Equal("0:05", clock.text);
-		Engine.Run(4);
+		List<GUIText> numbers = new();
+		for (int second = 0; second < 10; second++)
+		{
+			Engine.Run(1);
+			numbers.AddRange(Engine.scene.Select(g => g.guiText).Where(t => t != null).Except(numbers));
+		}
 		Assert.Equal("0:01", clock.text);
 		Assert.Equal(Enumerable.Repeat(new[] { "tick", "tock" }, 5).SelectMany(s => s), Engine.sounds.Where(s => s == "tick" || s == "tock"));
-		IEnumerable<GUIText> numbers = Engine.scene.Select(g => g.guiText).Where(t => t != null);
 		Assert.Equal(new[] { "9", "8", "7", "6", "5", "4", "3", "2", "1" }, numbers.Select(t => t.text));
 		Assert.All(numbers, t => Assert.Equal((1f, 0f, 0f), (t.color.r, t.color.g, t.color.b)));
 		Engine.Step();

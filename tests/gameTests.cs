@@ -147,9 +147,9 @@ public class gameTests
 		for (int second = 0; second < 10; second++)
 		{
 			Engine.Run(1);
+			Assert.Equal($"0:{10 - second:00}", clock.text);
 			numbers.AddRange(Engine.scene.Select(g => g.guiText).Where(t => t != null).Except(numbers));
 		}
-		Assert.Equal("0:01", clock.text);
 		Assert.Equal(Enumerable.Repeat(new[] { "tick", "tock" }, 5).SelectMany(s => s), Engine.sounds.Where(s => s == "tick" || s == "tock"));
 		Assert.Equal(new[] { "9", "8", "7", "6", "5", "4", "3", "2", "1" }, numbers.Select(t => t.text));
 		Assert.All(numbers, t => Assert.Equal((1f, 0f, 0f), (t.color.r, t.color.g, t.color.b)));

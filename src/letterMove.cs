@@ -41,7 +41,6 @@ public class letterMove : MonoBehaviour
 
 	public virtual void Update()
 	{
-        const bool isTrue = true;
         // Any letter already parented to the rack is only re-enabled if the overlay branch below
         // sets hasCollider back, and that branch requires a non-rack parent, so rack letters stay
         // unclickable.
@@ -59,13 +58,13 @@ public class letterMove : MonoBehaviour
             }
         }
         else
-        if (exitscript.overlayOn == isTrue)
+        if (exitscript.overlayOn)
         {
             hasCollider = false;
         }
         // hasCollider is only a flag; this step copies it to the collider so taps are blocked
         // while the overlay is on.
-        if (hasCollider == isTrue)
+        if (hasCollider)
         {
             transform.collider.enabled = true;
         }
@@ -78,7 +77,6 @@ public class letterMove : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-        const bool isTrue = true;
         isOnRack = true;
         AudioSource.PlayClipAtPoint(blip, transform.position, (float)2);
         GameObject gameObject = GameObject.Find("letterrack");
@@ -115,7 +113,7 @@ public class letterMove : MonoBehaviour
             spawner.curRackpos = -3.1f;
             guiscript.TMPscore = 0;
         }
-        if (hasParent == isTrue)
+        if (hasParent)
         {
             transform.parent.DetachChildren();
             hasParent = false;
@@ -172,7 +170,7 @@ public class letterMove : MonoBehaviour
             {
                 guiscript.score += guiscript.TMPscore;
                 racksounds(spawner.curWord.Length);
-                spawner.makeFlash = isTrue;
+                spawner.makeFlash = true;
                 spawner.wordMade = spawner.curWord;
                 StartCoroutine_Auto(spawner.showWordMade());
                 guiscript.TMPscore = 0;

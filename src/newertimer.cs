@@ -46,7 +46,6 @@ public class newertimer : MonoBehaviour
 
 	public virtual void Update()
 	{
-        const bool isTrue = true;
         mytimer -= Time.deltaTime;
         tmpint = (int)Mathf.Floor(mytimer);
         if (tmpint <= 0)
@@ -56,7 +55,7 @@ public class newertimer : MonoBehaviour
         }
         // In the last ten seconds, even seconds tick and odd seconds tock. The two flags make each
         // sound play once per second.
-        if (tmpint < 11 && tmpint % 2 == 0 && playtick == isTrue)
+        if (tmpint < 11 && tmpint % 2 == 0 && playtick)
         {
             Debug.LogWarning("tick");
             playtick = false;
@@ -64,7 +63,7 @@ public class newertimer : MonoBehaviour
             AudioSource.PlayClipAtPoint(tick, transform.position, (float)2);
         }
         else
-        if (tmpint < 11 && tmpint % 2 == 1 && playtock == isTrue)
+        if (tmpint < 11 && tmpint % 2 == 1 && playtock)
         {
             Debug.LogWarning("tock");
             playtick = true;

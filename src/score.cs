@@ -61,8 +61,7 @@ public class score : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-        const bool isTrue = true;
-        if (GUIEnabled == isTrue)
+        if (GUIEnabled)
         {
             GUI.skin = myGuiSkin;
             GUIStyle style = GUI.skin.GetStyle("Label");

@@ -74,13 +74,11 @@ public class spawner : MonoBehaviour {
 
 	public virtual IEnumerator genTimer()
 	{
-		var yes = true;
-
 		while (true) {
 			yield return new WaitForSeconds(this.timeDelay);
 
 			if (!exitscript.overlayOn) {
-				if (this.checkLetterCache != yes) {
+				if (!this.checkLetterCache) {
 					this.checkLetterCache = true;
 				}
 
@@ -95,14 +93,12 @@ public class spawner : MonoBehaviour {
 
 	public virtual IEnumerator wildTimer()
 	{
-		var yes = true;
-
 		while (true) {
 			yield return new WaitForSeconds(this.timeDelay12);
 
 			// Wild tiles are requested every twelve seconds only while allowedWild is true;
 			// letterPicker clears the request.
-			if (spawner.allowedWild == yes) {
+			if (spawner.allowedWild) {
 				this.genWildTile = true;
 			}
 		}
@@ -131,15 +127,13 @@ public class spawner : MonoBehaviour {
 
 	public virtual IEnumerator init()
 	{
-		var yes = true;
-
 		while (true) {
 			yield return new WaitForSeconds(1.5f);
 
 			// initLists starts true, so lists are split and the first wave spawned 1.5 seconds
 			// after Start, giving wordCheck.Start time to load wordArray; the loop keeps running
 			// but does nothing afterwards.
-			if (this.initLists == yes) {
+			if (this.initLists) {
 				this.populateWordArrays();
 				this.getWords();
 				this.spawnBee();
@@ -158,13 +152,12 @@ public class spawner : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		var yes = true;
 		if (!exitscript.overlayOn) {
 			// fcOnce is reset once per second by persecondTimer and cleared by finalCountdown, so
 			// each remaining second from 9 down to 1 spawns at most one number while Update runs
 			// every frame.
 			if (guiscript.timer == 9 || guiscript.timer == 8 || guiscript.timer == 7 || guiscript.timer == 6 || guiscript.timer == 5 || guiscript.timer == 4 || guiscript.timer == 3 || guiscript.timer == 2 || guiscript.timer == 1) {
-				if (this.fcOnce == yes) {
+				if (this.fcOnce) {
 					this.finalCountdown(guiscript.timer);
 				}
 			}
@@ -172,12 +165,12 @@ public class spawner : MonoBehaviour {
 			// Each spawn consumes up to six letters, so refilling at six or fewer keeps one full
 			// wave available. checkLetterCache is set by genTimer after its first tick and never
 			// cleared.
-			if (this.checkLetterCache == yes && this.letterCache.length <= 6) {
+			if (this.checkLetterCache && this.letterCache.length <= 6) {
 				Debug.Log("getwords: " + this.letterCache.length);
 				this.getWords();
 				Debug.Log("filled: " + this.letterCache.length);
 			}
-			if (spawner.makeFlash == yes) {
+			if (spawner.makeFlash) {
 				Rigidbody flashClone = null;
 				// makeFlash is a static request flag set elsewhere; it is cleared so only one
 				// flash spawns per request.
@@ -240,13 +233,12 @@ public class spawner : MonoBehaviour {
 
 	public virtual Rigidbody letterPicker()
 	{
-		var yes = true;
 		Rigidbody picked = null;
 		// The last element of letterCache is the next tile; IndexOf gives 0 to 25 for a to z, so
 		// +1 maps 'a' to case 1 and 'z' to case 26. A character outside the alphabet gives 0, no
 		// case matches and null is returned.
 		var letterNumber = this.alphabet.IndexOf(string.Empty + this.letterCache[this.letterCache.length - 1]) + 1;
-		if (this.genWildTile == yes) letterNumber = 27;
+		if (this.genWildTile) letterNumber = 27;
 		var choice = letterNumber;
 
 		switch (choice) {
@@ -335,7 +327,7 @@ public class spawner : MonoBehaviour {
 
 		// A wild tile does not consume a letter, so the cache only shrinks for real letters; the
 		// wild flag is cleared after exactly one wild tile.
-		if (this.genWildTile == yes) this.genWildTile = false; else this.letterCache.splice(this.letterCache.length - 1, 1, new object[0]);
+		if (this.genWildTile) this.genWildTile = false; else this.letterCache.splice(this.letterCache.length - 1, 1, new object[0]);
 		return picked;
 	}
 

@@ -1,9 +1,6 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 [RequireComponent(typeof(AudioSource))]
@@ -91,25 +88,17 @@ public class letterMove : MonoBehaviour
         {
             text = text + transform.name;
         }
-        spawner.curWord = RuntimeServices.op_Addition(spawner.curWord, text[0]);
+        spawner.curWord += text[0];
         // The rack holds at most six letters. The seventh tap wipes the rack and starts a new word
         // with this letter. This letter is not yet a rack child, so it survives the wipe.
         if (spawner.curWord.Length > 6)
         {
-            IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(gameObject.transform);
-            while (enumerator.MoveNext())
+            foreach (Transform child in gameObject.transform)
             {
-                object obj = enumerator.Current;
-                if (!(obj is Transform))
-                {
-                    obj = RuntimeServices.Coerce(obj, typeof(Transform));
-                }
-                Transform child = (Transform)obj;
                 UnityEngine.Object.Destroy(child.gameObject);
-                UnityRuntimeServices.Update(enumerator, child);
             }
             spawner.curWord = string.Empty;
-            spawner.curWord = RuntimeServices.op_Addition(spawner.curWord, text[0]);
+            spawner.curWord += text[0];
             spawner.curRackpos = -3.1f;
             guiscript.TMPscore = 0;
         }
@@ -126,9 +115,9 @@ public class letterMove : MonoBehaviour
         transform.parent = gameObject.transform;
         // Only the last two letters are checked as a pair, while the rude-word check covers the
         // whole word. Either one wipes the rack.
-        spawner.prevLetter = RuntimeServices.op_Addition(string.Empty, spawner.curLetter);
-        spawner.curLetter = RuntimeServices.op_Addition(string.Empty, text[0]);
-        string text2 = RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, spawner.prevLetter), spawner.curLetter);
+        spawner.prevLetter = spawner.curLetter;
+        spawner.curLetter = text[0].ToString();
+        string text2 = spawner.prevLetter + spawner.curLetter;
         if (wordCheck.isnonWord(text2) || wordCheck.isCussWord(spawner.curWord))
         {
             clearRack();
@@ -188,7 +177,7 @@ public class letterMove : MonoBehaviour
         for (int i = 0; i < 26; i++)
         {
             string text = holdWord;
-            string text2 = text.Replace("_", RuntimeServices.op_Addition(string.Empty, alphabet[i]));
+            string text2 = text.Replace("_", alphabet[i].ToString());
             if (wordCheck.isWord(text2))
             {
                 guiscript.score += guiscript.TMPscore;
@@ -245,17 +234,9 @@ public class letterMove : MonoBehaviour
 	/// </summary>
 	public virtual void clearRack()
 	{
-        IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(transform.parent);
-        while (enumerator.MoveNext())
+        foreach (Transform child in transform.parent)
         {
-            object obj = enumerator.Current;
-            if (!(obj is Transform))
-            {
-                obj = RuntimeServices.Coerce(obj, typeof(Transform));
-            }
-            Transform child = (Transform)obj;
             UnityEngine.Object.Destroy(child.gameObject);
-            UnityRuntimeServices.Update(enumerator, child);
         }
         spawner.curWord = string.Empty;
         // The rack restarts at -3.1, so the next letter lands at x = -2.5.

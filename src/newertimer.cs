@@ -1,5 +1,3 @@
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -36,12 +34,12 @@ public class newertimer : MonoBehaviour
         float num = Mathf.Floor((float)(secs / 3600));
         float num2 = Mathf.Floor((float)((secs - num * 3600) / 60));
         float num3 = (float)secs - num * 3600 - num2 * 60;
-        string str = RuntimeServices.op_Addition(string.Empty, num3);
+        string str = string.Empty + num3;
         if (num3 < 10)
         {
-            str = RuntimeServices.op_Addition("0", str);
+            str = "0" + str;
         }
-        return RuntimeServices.op_Addition(RuntimeServices.op_Addition(num2, ":"), str);
+        return num2 + ":" + str;
 	}
 
 	public virtual void Update()
@@ -70,6 +68,6 @@ public class newertimer : MonoBehaviour
             playtock = false;
             AudioSource.PlayClipAtPoint(tock, transform.position, (float)2);
         }
-        mytext.text = RuntimeServices.op_Addition(string.Empty, rectime(tmpint));
+        mytext.text = rectime(tmpint);
 	}
 }

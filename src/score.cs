@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -47,7 +46,7 @@ public class score : MonoBehaviour
         // stores 50, 40, 30, 20, 10. Only scores above zero are listed.
         for (int i = 5; i > 0; i += -1)
         {
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("saved_score_", i), scores[i]);
+            PlayerPrefs.SetInt("saved_score_" + i, scores[i]);
             if (scores[i] > 0)
             {
                 scoreText = scoreText + ("\n" + scores[i]);
@@ -67,7 +66,7 @@ public class score : MonoBehaviour
             GUIStyle style = GUI.skin.GetStyle("Label");
             style.alignment = TextAnchor.UpperCenter;
             style.fontSize = 55;
-            GUI.Label(new Rect((float)(Screen.width / 2 - 200), (float)(Screen.height / 2 - 250), (float)400, (float)500), RuntimeServices.op_Addition(string.Empty, scoreText), style);
+            GUI.Label(new Rect((float)(Screen.width / 2 - 200), (float)(Screen.height / 2 - 250), (float)400, (float)500), scoreText, style);
         }
 	}
 }

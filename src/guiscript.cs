@@ -25,7 +25,7 @@ public class guiscript : MonoBehaviour
 	{
 		GUIStyle style = GUI.skin.GetStyle("Label");
 		style.fontSize = 40;
-		GUI.Label(new Rect((float)10, (float)10, (float)300, (float)60), "Score: " + score, style);
-		GUI.Label(new Rect((float)(Screen.width / 2 - 200), (float)60, (float)400, (float)60), spawner.wordMade, style);
+		GUI.Label(new Rect(10, 10, 300, 60), "Score: " + score, style);
+		GUI.Label(new Rect(Screen.width / 2 - 200, 60, 400, 60), spawner.wordMade, style);
 	}
 }

@@ -75,7 +75,7 @@ public class letterMove : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
         isOnRack = true;
-        AudioSource.PlayClipAtPoint(blip, transform.position, (float)2);
+        AudioSource.PlayClipAtPoint(blip, transform.position, 2);
         GameObject gameObject = GameObject.Find("letterrack");
         string text = string.Empty;
         // Any object whose name contains "wild" enters the word as "_". Other letters use the
@@ -109,9 +109,9 @@ public class letterMove : MonoBehaviour
         }
         // Each letter lands 0.6 right of the current rack position, which then moves one unit.
         // After a reset to -3.1 the letters go to x = -2.5, -1.5, -0.5, and so on.
-        iTween.MoveTo(this.gameObject, new Vector3(spawner.curRackpos + 0.6f, (float)3.8, (float)0), (float)1);
+        iTween.MoveTo(this.gameObject, new Vector3(spawner.curRackpos + 0.6f, 3.8f, 0), 1);
         spawner.curRackpos++;
-        iTween.FadeTo(this.gameObject, (float)1, 0.5f);
+        iTween.FadeTo(this.gameObject, 1, 0.5f);
         transform.parent = gameObject.transform;
         // Only the last two letters are checked as a pair, while the rude-word check covers the
         // whole word. Either one wipes the rack.
@@ -199,32 +199,32 @@ public class letterMove : MonoBehaviour
         int num2 = num;
         if (num2 == 1)
         {
-            AudioSource.PlayClipAtPoint(blip, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip, transform.position, 2);
         }
         else
         if (num2 == 2)
         {
-            AudioSource.PlayClipAtPoint(blip2, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip2, transform.position, 2);
         }
         else
         if (num2 == 3)
         {
-            AudioSource.PlayClipAtPoint(blip3, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip3, transform.position, 2);
         }
         else
         if (num2 == 4)
         {
-            AudioSource.PlayClipAtPoint(blip4, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip4, transform.position, 2);
         }
         else
         if (num2 == 5)
         {
-            AudioSource.PlayClipAtPoint(blip5, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip5, transform.position, 2);
         }
         else
         if (num2 == 6)
         {
-            AudioSource.PlayClipAtPoint(blip6, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(blip6, transform.position, 2);
         }
 	}
 
@@ -249,7 +249,7 @@ public class letterMove : MonoBehaviour
         // GUIText places itself in viewport space, so this is horizontally centred, three quarters
         // up the screen.
         GameObject template = new GameObject();
-        GameObject gameObject = UnityEngine.Object.Instantiate(template, new Vector3((float)0.5, (float)0.75, (float)0.5), Quaternion.identity) as GameObject;
+        GameObject gameObject = UnityEngine.Object.Instantiate(template, new Vector3(0.5f, 0.75f, 0.5f), Quaternion.identity) as GameObject;
         UnityEngine.Object.Destroy(template);
         gameObject.AddComponent(typeof(GUIText));
         gameObject.AddComponent(typeof(Rigidbody));
@@ -262,7 +262,7 @@ public class letterMove : MonoBehaviour
         gameObject.guiText.font = (Font)Resources.Load("andyb", typeof(Font));
         // With gravity off, the text drifts up at 0.25 per second while fading out over one
         // second.
-        gameObject.rigidbody.velocity = gameObject.transform.TransformDirection(Vector3.up * (float)0.25);
-        iTween.FadeTo(gameObject.gameObject, (float)0, (float)1);
+        gameObject.rigidbody.velocity = gameObject.transform.TransformDirection(Vector3.up * 0.25f);
+        iTween.FadeTo(gameObject.gameObject, 0, 1);
 	}
 }

@@ -58,7 +58,7 @@ public class newertimer : MonoBehaviour
             Debug.LogWarning("tick");
             playtick = false;
             playtock = true;
-            AudioSource.PlayClipAtPoint(tick, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(tick, transform.position, 2);
         }
         else
         if (tmpint < 11 && tmpint % 2 == 1 && playtock)
@@ -66,7 +66,7 @@ public class newertimer : MonoBehaviour
             Debug.LogWarning("tock");
             playtick = true;
             playtock = false;
-            AudioSource.PlayClipAtPoint(tock, transform.position, (float)2);
+            AudioSource.PlayClipAtPoint(tock, transform.position, 2);
         }
         mytext.text = rectime(tmpint);
 	}

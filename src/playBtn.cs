@@ -30,7 +30,7 @@ public class playBtn : MonoBehaviour
         guiscript.score = 0;
         spawner.wordMade = string.Empty;
         spawner.allowedWild = true;
-        AudioSource.PlayClipAtPoint(ting, transform.position, (float)2);
+        AudioSource.PlayClipAtPoint(ting, transform.position, 2);
         Application.LoadLevel("SB_game");
 	}
 }

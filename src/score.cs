@@ -66,7 +66,7 @@ public class score : MonoBehaviour
             GUIStyle style = GUI.skin.GetStyle("Label");
             style.alignment = TextAnchor.UpperCenter;
             style.fontSize = 55;
-            GUI.Label(new Rect((float)(Screen.width / 2 - 200), (float)(Screen.height / 2 - 250), (float)400, (float)500), scoreText, style);
+            GUI.Label(new Rect(Screen.width / 2 - 200, Screen.height / 2 - 250, 400, 500), scoreText, style);
         }
 	}
 }

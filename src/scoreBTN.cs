@@ -21,7 +21,7 @@ public class scoreBTN : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-        AudioSource.PlayClipAtPoint(ting, transform.position, (float)2);
+        AudioSource.PlayClipAtPoint(ting, transform.position, 2);
         Application.LoadLevel("SB_score");
 	}
 }

@@ -174,7 +174,7 @@ public class letterMove : MonoBehaviour
 	public virtual void iterateWild(string word)
 	{
         holdWord = word;
-        for (int i = 0; i < 26; i++)
+        for (int i = 0; i < alphabet.Length; i++)
         {
             string text = holdWord;
             string text2 = text.Replace("_", alphabet[i].ToString());

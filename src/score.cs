@@ -44,7 +44,7 @@ public class score : MonoBehaviour
         Debug.LogWarning(scores[5] + " - " + scores[4] + " - " + scores[3] + " - " + scores[2] + " - " + scores[1] + " - " + scores[0]);
         // The highest score goes to saved_score_5. For example, 30 with saved 50, 40, 20, 10, 0
         // stores 50, 40, 30, 20, 10. Only scores above zero are listed.
-        for (int i = 5; i > 0; i += -1)
+        for (int i = 5; i > 0; i--)
         {
             PlayerPrefs.SetInt("saved_score_" + i, scores[i]);
             if (scores[i] > 0)

@@ -76,29 +76,29 @@ public class letterMove : MonoBehaviour
 	{
         isOnRack = true;
         AudioSource.PlayClipAtPoint(blip, transform.position, 2);
-        GameObject gameObject = GameObject.Find("letterrack");
-        string text = string.Empty;
+        GameObject rack = GameObject.Find("letterrack");
+        string letter = string.Empty;
         // Any object whose name contains "wild" enters the word as "_". Other letters use the
         // first character of their object name.
         if (transform.name.Contains("wild"))
         {
-            text = "_";
+            letter = "_";
         }
         else
         {
-            text = text + transform.name;
+            letter = letter + transform.name;
         }
-        spawner.curWord += text[0];
+        spawner.curWord += letter[0];
         // The rack holds at most six letters. The seventh tap wipes the rack and starts a new word
         // with this letter. This letter is not yet a rack child, so it survives the wipe.
         if (spawner.curWord.Length > 6)
         {
-            foreach (Transform child in gameObject.transform)
+            foreach (Transform child in rack.transform)
             {
                 UnityEngine.Object.Destroy(child.gameObject);
             }
             spawner.curWord = string.Empty;
-            spawner.curWord += text[0];
+            spawner.curWord += letter[0];
             spawner.curRackpos = -3.1f;
             guiscript.TMPscore = 0;
         }
@@ -112,13 +112,13 @@ public class letterMove : MonoBehaviour
         iTween.MoveTo(this.gameObject, new Vector3(spawner.curRackpos + 0.6f, 3.8f, 0), 1);
         spawner.curRackpos++;
         iTween.FadeTo(this.gameObject, 1, 0.5f);
-        transform.parent = gameObject.transform;
+        transform.parent = rack.transform;
         // Only the last two letters are checked as a pair, while the rude-word check covers the
         // whole word. Either one wipes the rack.
         spawner.prevLetter = spawner.curLetter;
-        spawner.curLetter = text[0].ToString();
-        string text2 = spawner.prevLetter + spawner.curLetter;
-        if (wordCheck.isnonWord(text2) || wordCheck.isCussWord(spawner.curWord))
+        spawner.curLetter = letter[0].ToString();
+        string pair = spawner.prevLetter + spawner.curLetter;
+        if (wordCheck.isnonWord(pair) || wordCheck.isCussWord(spawner.curWord))
         {
             clearRack();
         }
@@ -176,14 +176,14 @@ public class letterMove : MonoBehaviour
         holdWord = word;
         for (int i = 0; i < alphabet.Length; i++)
         {
-            string text = holdWord;
-            string text2 = text.Replace("_", alphabet[i].ToString());
-            if (wordCheck.isWord(text2))
+            string pattern = holdWord;
+            string guess = pattern.Replace("_", alphabet[i].ToString());
+            if (wordCheck.isWord(guess))
             {
                 guiscript.score += guiscript.TMPscore;
-                racksounds(text2.Length);
+                racksounds(guess.Length);
                 spawner.makeFlash = true;
-                spawner.wordMade = text2;
+                spawner.wordMade = guess;
                 StartCoroutine_Auto(spawner.showWordMade());
                 guiscript.TMPscore = 0;
                 break;
@@ -249,20 +249,20 @@ public class letterMove : MonoBehaviour
         // GUIText places itself in viewport space, so this is horizontally centred, three quarters
         // up the screen.
         GameObject template = new GameObject();
-        GameObject gameObject = UnityEngine.Object.Instantiate(template, new Vector3(0.5f, 0.75f, 0.5f), Quaternion.identity) as GameObject;
+        GameObject popup = UnityEngine.Object.Instantiate(template, new Vector3(0.5f, 0.75f, 0.5f), Quaternion.identity) as GameObject;
         UnityEngine.Object.Destroy(template);
-        gameObject.AddComponent(typeof(GUIText));
-        gameObject.AddComponent(typeof(Rigidbody));
-        gameObject.rigidbody.isKinematic = false;
-        gameObject.rigidbody.useGravity = false;
-        gameObject.AddComponent("heartfrown");
-        gameObject.guiText.text = score;
-        gameObject.guiText.color = color;
-        gameObject.guiText.fontSize = 75;
-        gameObject.guiText.font = (Font)Resources.Load("andyb", typeof(Font));
+        popup.AddComponent(typeof(GUIText));
+        popup.AddComponent(typeof(Rigidbody));
+        popup.rigidbody.isKinematic = false;
+        popup.rigidbody.useGravity = false;
+        popup.AddComponent("heartfrown");
+        popup.guiText.text = score;
+        popup.guiText.color = color;
+        popup.guiText.fontSize = 75;
+        popup.guiText.font = (Font)Resources.Load("andyb", typeof(Font));
         // With gravity off, the text drifts up at 0.25 per second while fading out over one
         // second.
-        gameObject.rigidbody.velocity = gameObject.transform.TransformDirection(Vector3.up * 0.25f);
-        iTween.FadeTo(gameObject.gameObject, 0, 1);
+        popup.rigidbody.velocity = popup.transform.TransformDirection(Vector3.up * 0.25f);
+        iTween.FadeTo(popup.gameObject, 0, 1);
 	}
 }

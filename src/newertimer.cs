@@ -31,15 +31,15 @@ public class newertimer : MonoBehaviour
 	public virtual string rectime(int secs)
 	{
         // Hours are computed but not shown. For example, 75 gives "1:15" and 5 gives "0:05".
-        float num = Mathf.Floor((float)(secs / 3600));
-        float num2 = Mathf.Floor((float)((secs - num * 3600) / 60));
-        float num3 = (float)secs - num * 3600 - num2 * 60;
-        string str = string.Empty + num3;
-        if (num3 < 10)
+        float hours = Mathf.Floor((float)(secs / 3600));
+        float minutes = Mathf.Floor((float)((secs - hours * 3600) / 60));
+        float seconds = (float)secs - hours * 3600 - minutes * 60;
+        string secondsText = string.Empty + seconds;
+        if (seconds < 10)
         {
-            str = "0" + str;
+            secondsText = "0" + secondsText;
         }
-        return num2 + ":" + str;
+        return minutes + ":" + secondsText;
 	}
 
 	public virtual void Update()

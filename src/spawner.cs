@@ -406,7 +406,7 @@ public class spawner : MonoBehaviour {
 		// A red number fades out over one second via iTween, then heartfrown removes it; gravity
 		// is off so it stays where it appears.
 		GameObject template = new GameObject();
-		GameObject countdown = (GameObject)Instantiate(template, new Vector3(0.4f, 0.6f, 0.5f), Quaternion.identity) as GameObject;
+		GameObject countdown = Instantiate(template, new Vector3(0.4f, 0.6f, 0.5f), Quaternion.identity) as GameObject;
 		Destroy(template);
 		countdown.AddComponent(typeof(GUIText));
 		countdown.AddComponent(typeof(Rigidbody));
